@@ -354,7 +354,8 @@ namespace VGUserControl
                 {
                     // Each key begins with "\n", so a label is matched only when it opens a line
                     // after the first.
-                    keywords.Add("\n【" + LableList[i] + "】：", false);
+                    if (!keywords.ContainsKey("\n【" + LableList[i] + "】："))
+                        keywords.Add("\n【" + LableList[i] + "】：", false);
                 }
             }
 
@@ -396,7 +397,7 @@ namespace VGUserControl
             // Only the first match becomes a key.
             Match match = re.Match(Text);//匹配Text中的第一个
 
-            if (match.Success)
+            if (match.Success && !keywords.ContainsKey(match.Groups[0].Value))
             {
                 keywords.Add(match.Groups[0].Value, false);
             }
@@ -454,8 +455,8 @@ namespace VGUserControl
                 // The pattern is wrapped in one group, so group 1 is the whole match.
                 string str = ms[i].Groups[1].Value;
                 // Hashtable.Add throws on a key that is already present. This check lets a pattern
-                // overlap keys added before it, but the direct Add calls in InitKeywords have no
-                // such check.
+                // overlap keys added before it, but the fixed keys that InitKeywords adds directly
+                // have no such check.
                 if (!keywords.ContainsKey(str))
                 {
                     keywords.Add(str, false);
@@ -471,53 +472,59 @@ namespace VGUserControl
             if (change)
                 return;
             change = true;
-
-
-            // Every Select call below moves the caret, so its position is saved here and restored
-            // at the end.
-            int p = Rich.SelectionStart;//保存原位置
-
-            // With word wrap off the box is kept to a single line, and every line break is removed
-            // before colouring.
-            if (!this.WordWrap && Rich.Text.Contains("\n"))
+            try
             {
-                Rich.Text = Rich.Text.Replace("\n", "");
-            }
 
-            //还原所有为常规格式
-            Rich.Select(0, Rich.Text.Length);
-            Rich.SelectionFont = Rich.Font;
-            Rich.SelectionColor = Rich.ForeColor;
 
-            //初始化需要醒目显示的内容
-            InitKeywords(Rich.Text);
-            //醒目显示符合格式的内容
-            IDictionaryEnumerator E = keywords.GetEnumerator();
-            while (E.MoveNext())
-            {
-                int index = 0;
-                while (index != -1)
+                // Every Select call below moves the caret, so its position is saved here and restored
+                // at the end.
+                int p = Rich.SelectionStart;//保存原位置
+
+                // With word wrap off the box is kept to a single line, and every line break is removed
+                // before colouring.
+                if (!this.WordWrap && Rich.Text.Contains("\n"))
                 {
-                    // Each search starts just past the previous hit, so overlapping occurrences of
-                    // the same key are not counted twice. The loop ends when IndexOf returns -1.
-                    index = GetIndex(Rich.Text, E.Key.ToString(), index);
-                    if (index >= 0)
+                    Rich.Text = Rich.Text.Replace("\n", "");
+                }
+
+                //还原所有为常规格式
+                Rich.Select(0, Rich.Text.Length);
+                Rich.SelectionFont = Rich.Font;
+                Rich.SelectionColor = Rich.ForeColor;
+
+                //初始化需要醒目显示的内容
+                InitKeywords(Rich.Text);
+                //醒目显示符合格式的内容
+                IDictionaryEnumerator E = keywords.GetEnumerator();
+                while (E.MoveNext())
+                {
+                    int index = 0;
+                    while (index != -1)
                     {
-                        int len = E.Key.ToString().Length;
-                        Rich.Select(index, len);
-                        Rich.SelectionColor = Color.DarkGreen;
-                        // Bold is applied only here. AppendText colours its matches but leaves the
-                        // weight unchanged.
-                        Rich.SelectionFont = new Font(Rich.Font, FontStyle.Bold);
-                        index += len;
+                        // Each search starts just past the previous hit, so overlapping occurrences of
+                        // the same key are not counted twice. The loop ends when IndexOf returns -1.
+                        index = GetIndex(Rich.Text, E.Key.ToString(), index);
+                        if (index >= 0)
+                        {
+                            int len = E.Key.ToString().Length;
+                            Rich.Select(index, len);
+                            Rich.SelectionColor = Color.DarkGreen;
+                            // Bold is applied only here. AppendText colours its matches but leaves the
+                            // weight unchanged.
+                            Rich.SelectionFont = new Font(Rich.Font, FontStyle.Bold);
+                            index += len;
+                        }
                     }
                 }
+                //将光标指定到原位置
+                Rich.Select(Rich.Text.Length, 0);
+                // The caret is moved to the end first, then set back to the saved position.
+                Rich.SelectionStart = p;
             }
-            //将光标指定到原位置
-            Rich.Select(Rich.Text.Length, 0);
-            // The caret is moved to the end first, then set back to the saved position.
-            Rich.SelectionStart = p;
-            change = false;
+            finally
+            {
+                change = false;
+            }
         }
 
         #endregion
@@ -556,16 +563,20 @@ namespace VGUserControl
             Rich.SelectedText = "";
             //得到光标位置
             int i = Rich.SelectionStart;
+            // The caret's line is counted in the text: with word wrap on, GetLineFromCharIndex
+            // counts display lines, while Lines holds the lines between line breaks.
+            string before = Rich.Text.Substring(0, i);
+            int line = before.Split('\n').Length - 1;
             // The insert is treated as the first line when the box is empty or the caret's line is
             // empty.
-            bool IsFisrt = Rich.Lines.Length != 0 ? string.IsNullOrEmpty(Rich.Lines[Rich.GetLineFromCharIndex(i)]) : true;
+            bool IsFisrt = Rich.Lines.Length != 0 ? string.IsNullOrEmpty(Rich.Lines[line]) : true;
 
             //将光标指向新行
             if (!IsFisrt)
             {
                 // The caret moves to the end of its line, and the code is added as a new line
                 // after it. With the caret inside "abc", the code goes in after "c".
-                Rich.SelectionStart = Rich.GetFirstCharIndexOfCurrentLine() + Rich.Lines[Rich.GetLineFromCharIndex(i)].Length;
+                Rich.SelectionStart = before.LastIndexOf('\n') + 1 + Rich.Lines[line].Length;
             }
             code = IsFisrt ? code : "\r\n" + code;
             Rich.SelectedText = code;
@@ -577,6 +588,9 @@ namespace VGUserControl
         {
             if (addNewLine)
                 Text += Environment.NewLine;
+            // The box keeps a line break as "\n" alone, so the text is appended in that form and the
+            // offsets below match the box.
+            Text = Text.Replace("\r\n", "\n");
             // The offset is taken before appending, so a position found in the new chunk maps to
             // Start + index in the box.
             int Start = Rich.TextLength;

@@ -101,6 +101,14 @@ namespace VGUserControl.Tests
         }
 
         [Fact]
+        public void ContentTagAndRegContentTogetherColourTheContentGroup()
+        {
+            box.ContentTag = box.RegContent = true;
+            box.Text = "ab (?<content>.*?) ab";
+            Assert.Equal(Color.DarkGreen, ColourOf("(?<content>.*?)"));
+        }
+
+        [Fact]
         public void ATagThatIsRemovedStopsBeingColoured()
         {
             box.Text = "{-var.x-} {-var.a-b-}";
@@ -202,6 +210,12 @@ namespace VGUserControl.Tests
             box.Rich.Select(1, 0);
             box.AppendCode("{-var.x-}");
             Assert.Equal("abc\n{-var.x-}\ndef", box.Text);
+
+            string wrapped = string.Concat(Enumerable.Repeat("word ", 40));
+            box.Text = wrapped + "\nabc";
+            box.Rich.Select(wrapped.Length + 1, 0);
+            box.AppendCode("x");
+            Assert.Equal(wrapped + "\nabc\nx", box.Text);
         }
 
         [Fact]

@@ -86,24 +86,24 @@ namespace VGUserControl
 			}
 			set
 			{
-				string U = Text;
+				string insertText = Text;
 
 				// The placeholder is replaced with the first number not yet used in the text. With
 				// "[参数1]" and "[参数3]" present, "[参数2]" is inserted.
 				if (ParameterN && value == "[参数N]")
 				{
-					U = GetParameterN(U, "参数");
+					insertText = GetParameterN(insertText, "参数");
 				}
 				else if (GroupN && value == "[组N]")
 				{
-					U = GetParameterN(U, "组");
+					insertText = GetParameterN(insertText, "组");
 				}
 				else
 				{
-					U = value;
+					insertText = value;
 				}
 
-				Rich.SelectedText = U;
+				Rich.SelectedText = insertText;
 				Rich.Focus();
 			}
 		}
@@ -407,48 +407,48 @@ namespace VGUserControl
         {
             // The name part cannot contain CR, LF, '-' or '}'. "{-var.name-}" matches, but
             // "{-var.a-b-}" does not.
-            string STR = @"(\{\-var\.[^\r\n\-\}]+?\-\})";
+            string pattern = @"(\{\-var\.[^\r\n\-\}]+?\-\})";
             if (Model == 1)
             {
-                STR = @"(\{\-Sys\.[^\r\n\-\}]+?\-\})";
+                pattern = @"(\{\-Sys\.[^\r\n\-\}]+?\-\})";
             }
             else if(Model == 2)
             {
-                STR = @"(\{\-Page\.[^\r\n\-\}]+?\-\})";
+                pattern = @"(\{\-Page\.[^\r\n\-\}]+?\-\})";
             }
             else if (Model == 3)
             {
-                STR = @"(\[参数\d+\])";
+                pattern = @"(\[参数\d+\])";
             }
             else if (Model == 4)
             {
                 // The formula runs up to the first ']' on the same line.
-                STR = @"(\[计算\:[^\r\n]+?\])";
+                pattern = @"(\[计算\:[^\r\n]+?\])";
             }
             else if (Model == 5)
             {
-                STR = @"(\[组\d+\])";
+                pattern = @"(\[组\d+\])";
             }
             else if (Model == 6)
             {
                 // Matches a form such as "$([abc][3])".
-                STR = @"(\$\(\[[^\]]+\]\[\d+\]\))";
+                pattern = @"(\$\(\[[^\]]+\]\[\d+\]\))";
             }
             else if (Model == 7)
             {
                 // Models 7 and 8 match single characters, so every one of them is coloured
                 // wherever it appears. For "yyyy-MM-dd+1" the keys are y, -, M, d, + and 1.
-                STR = @"(\+|\-|\||\d)";
+                pattern = @"(\+|\-|\||\d)";
             }
             else if (Model == 8)
             {
-                STR = @"(y|M|d|H|m|s)";
+                pattern = @"(y|M|d|H|m|s)";
             }
             else if (Model == 9)
             {
-                STR = @"(\(\?\<content\>.*?\))";
+                pattern = @"(\(\?\<content\>.*?\))";
             }
-            Regex re = new Regex(STR);
+            Regex re = new Regex(pattern);
             MatchCollection ms = re.Matches(Text);
             for (int i = 0; i < ms.Count; i++)
             {
@@ -569,16 +569,16 @@ namespace VGUserControl
             int line = before.Split('\n').Length - 1;
             // The insert is treated as the first line when the box is empty or the caret's line is
             // empty.
-            bool IsFisrt = Rich.Lines.Length != 0 ? string.IsNullOrEmpty(Rich.Lines[line]) : true;
+            bool IsFirst = Rich.Lines.Length != 0 ? string.IsNullOrEmpty(Rich.Lines[line]) : true;
 
             //将光标指向新行
-            if (!IsFisrt)
+            if (!IsFirst)
             {
                 // The caret moves to the end of its line, and the code is added as a new line
                 // after it. With the caret inside "abc", the code goes in after "c".
                 Rich.SelectionStart = before.LastIndexOf('\n') + 1 + Rich.Lines[line].Length;
             }
-            code = IsFisrt ? code : "\r\n" + code;
+            code = IsFirst ? code : "\r\n" + code;
             Rich.SelectedText = code;
             Rich.Focus();//获取焦点
         }
@@ -675,14 +675,14 @@ namespace VGUserControl
         /// </summary>
         private string GetParameterN(string CurrentText, string ParameterName = "参数")
         {
-            int ii = 1;
+            int number = 1;
             while (true)
             {
-                if (!CurrentText.Contains("[" + ParameterName + ii.ToString() + "]"))
+                if (!CurrentText.Contains("[" + ParameterName + number.ToString() + "]"))
                 {
-                    return "[" + ParameterName + ii.ToString() + "]";
+                    return "[" + ParameterName + number.ToString() + "]";
                 }
-                ii++;
+                number++;
             }
         }
         #endregion

@@ -354,8 +354,9 @@ namespace VGUserControl
                 {
                     // Each key begins with "\n", so a label is matched only when it opens a line
                     // after the first.
-                    if (!keywords.ContainsKey("\n【" + LableList[i] + "】："))
-                        keywords.Add("\n【" + LableList[i] + "】：", false);
+                    string label = "\n【" + LableList[i] + "】：";
+                    if (!keywords.ContainsKey(label))
+                        keywords.Add(label, false);
                 }
             }
 
